@@ -67,7 +67,7 @@ public class GameItems : MonoBehaviour {
 	
 	void Start () {
 
-		PlayerPrefs.SetInt("firstTime", 0);
+		firstTime = PlayerPrefs.GetInt("firstTime");
 		if (firstTime == 0){
 			PlayerPrefs.SetInt("day", 1);
 			PlayerPrefs.SetFloat("comfort", 100);
