@@ -137,7 +137,7 @@ public static class Player {
 	static void Run(string message) {
 		for (int i = 0; i < GameObject.scene.Count; i++) {
 			GameObject item = GameObject.scene[i];
-			foreach (Component script in item.components.ToArray())
+			foreach (Component script in item.components)
 				if (item.activeSelf && script is MonoBehaviour && ((MonoBehaviour)script).enabled) {
 					if (started.Add(script))
 						Call(script, "Start");
@@ -148,7 +148,7 @@ public static class Player {
 	}
 
 	static void Send(GameObject item, string message) {
-		foreach (Component script in item.components.ToArray())
+		foreach (Component script in item.components)
 			if (script is MonoBehaviour)
 				Call(script, message);
 	}
