@@ -31,27 +31,27 @@ public class Splash : MonoBehaviour {
 	/// s.
 	/// </summary>
 	void FixedUpdate () {
-		if (Time.time == 2.0f)
+		if (Time.time >= 2.0f && zero.gameObject.activeSelf)
 		{
 			zero.gameObject.SetActive(false);
 			one.gameObject.SetActive(true);
 		}
-		else if (Time.time == 4.0f)
+		else if (Time.time >= 4.0f && one.gameObject.activeSelf)
 		{
 			one.gameObject.SetActive(false);
 			two.gameObject.SetActive(true);
 		}
-		else if (Time.time == 6.0f)
+		else if (Time.time >= 6.0f && two.gameObject.activeSelf)
 		{
 			two.gameObject.SetActive(false);
 			three.gameObject.SetActive(true);
 		}
-		else if (Time.time == 8.0f)
+		else if (Time.time >= 8.0f && three.gameObject.activeSelf)
 		{
 			three.gameObject.SetActive(false);
 			four.gameObject.SetActive(true);
 		}
-		else if (Time.time == 12.0f)
+		else if (Time.time >= 12.0f)
 		{
 			Application.LoadLevel("menu");
 			
