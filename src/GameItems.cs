@@ -184,7 +184,8 @@ public class GameItems : MonoBehaviour {
 		moraleStatus.transform.localScale = new Vector3(morale * 0.006f, 0.04f, -1);
 
 		
-		if (Time.time%4 == 0){
+		// Every 200 fixed steps, which is 4 s at the default 0.02 s step.
+		if (timeCounter%200 == 0){
 			customerOrNot = Random.Range(0,2);
 			if (customerOrNot == 0){
 			CreateCustomer();
