@@ -224,7 +224,7 @@ public class GameItems : MonoBehaviour {
 			comfortReduce = 0.0f;
 			hungerReduce = 0.0f;
 			moraleReduce = 0.0f;
-			PlayerPrefs.SetInt("day", day++);
+			PlayerPrefs.SetInt("day", day + 1);
 			PlayerPrefs.SetFloat("comfort", comfort);
 			PlayerPrefs.SetFloat("hunger", hunger);
 			PlayerPrefs.SetFloat("morale", morale);

@@ -68,6 +68,7 @@ public class GameTests {
 		Assert.Equal("Game", Player.scene);
 		Player.Wait(0.2f);
 		Assert.Equal("menu 1", Player.scene);
+		Assert.Equal(2, PlayerPrefs.GetInt("day"));
 
 		PlayerPrefs.SetInt("itemLevel", 3);
 		Player.Click("startGame");
