@@ -22,13 +22,13 @@ public class floridaBuy : MonoBehaviour {
 
 	void OnMouseDown(){
 		money = PlayerPrefs.GetFloat ("money");
-		// The check is strictly greater, so a balance of exactly 2500 cannot buy. Buying also sets
-		// the location level to 2.
+		// The check is strictly greater, so a balance of exactly 2500 cannot buy. Buying also raises
+		// the location level to 2, and never lowers it.
 		if(money > 2500 && PlayerPrefs.GetInt ("florida")!=1){
 			PlayerPrefs.SetInt("florida", 1);
 			money-=2500;
 			PlayerPrefs.SetFloat("money",money);
-			PlayerPrefs.SetInt("locationLevel", 2);
+			PlayerPrefs.SetInt("locationLevel", Mathf.Max(PlayerPrefs.GetInt("locationLevel"), 2));
 		}
 	}
 }

@@ -195,6 +195,13 @@ public class GameTests {
 			Assert.False(Shown("beggarControl.missi"));
 		}
 		Assert.Equal(1500, PlayerPrefs.GetFloat("money"));
+
+		NewSave();
+		PlayerPrefs.SetFloat("money", 10000);
+		Player.Open("ChangeZoneScene");
+		Player.Click("newYorkBuy");
+		Player.Click("floridaBuy");
+		Assert.Equal(3, PlayerPrefs.GetInt("locationLevel"));
 	}
 
 	[Fact]

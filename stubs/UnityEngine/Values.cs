@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: the value types that the game's scripts call.
+// A stand-in for the Unity engine: the value types and maths that the game's scripts call.
 namespace UnityEngine {
 
 	public struct Vector3 {
@@ -25,6 +25,12 @@ namespace UnityEngine {
 			this.y = y;
 			this.width = width;
 			this.height = height;
+		}
+	}
+
+	public static class Mathf {
+		public static int Max(int a, int b) {
+			return System.Math.Max(a, b);
 		}
 	}
 }
