@@ -10,6 +10,6 @@ public class changeZone : MonoBehaviour {
     void OnMouseDown()
     {
         Application.LoadLevel("ChangeZoneScene");
-        Debug.Log("ChangeZoneScene_TÄ±kladÄ±n");
+        Debug.Log("ChangeZoneScene_Tıkladın");
     }
 }
