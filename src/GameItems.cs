@@ -136,7 +136,7 @@ public class GameItems : MonoBehaviour {
 		itemCoefficient = totalLevel * 0.05f;
 		// With all three levels at 1, totalLevel is 3, mainCoefficient is 55 and itemCoefficient
 		// is 0.15.
-		mainCoefficient = 25 + (10 * (totalLevel));
+		mainCoefficient = 25 + (10 * totalLevel);
 		
 	    dayTimeHour = 09;
 		
