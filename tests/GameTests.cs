@@ -5,8 +5,8 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Each job, then the rules they rest on, through the player as the game joins its scripts. The
-/// player's state is static, so the tests share one class and run one at a time.
+/// What the game offers, then the rules it rests on, through the player as the game joins its
+/// scripts. The player's state is static, so the tests share one class and run one at a time.
 /// </summary>
 public class GameTests {
 
