@@ -61,7 +61,7 @@ public class GameItems : MonoBehaviour {
 	
 
 	void CreateCustomer(){
-    	customer = Instantiate(customer, new Vector3(-20, 00, 0), Quaternion.identity) as GameObject;
+    	customer = Instantiate(customer, new Vector3(-20, 0, 0), Quaternion.identity) as GameObject;
 	}
 	
 	
